@@ -42,9 +42,9 @@ namespace InventoryInBattle
 
             var equipment = Hero.MainHero.BattleEquipment;
 
-            // The lookup includes non-public members, and the result is cast to PropertyInfo, so
+            // The lookup includes non-public members, and the result is not checked, so
             // the property must exist on Hero or SetValue fails.
-            var property = (PropertyInfo)GetInstanceProperty(main, "BattleEquipment");
+            var property = GetInstanceProperty(main, "BattleEquipment");
             property.SetValue(main, equipment);
 
             // The main agent can be gone by now, so only visuals of a live fighter are refreshed.
@@ -57,7 +57,7 @@ namespace InventoryInBattle
         {
             return Mission.Mode == MissionMode.Battle;
         }
-        private static object GetInstanceProperty<T>(T instance, string propertyName)
+        private static PropertyInfo GetInstanceProperty<T>(T instance, string propertyName)
         {
             var flags =
                 BindingFlags.Instance |
@@ -65,8 +65,7 @@ namespace InventoryInBattle
                 BindingFlags.Public |
                 BindingFlags.NonPublic
                 ;
-            var property = typeof(T).GetProperty(propertyName, flags);
-            return property;
+            return typeof(T).GetProperty(propertyName, flags);
         }
     }
 }
